@@ -39,25 +39,21 @@ namespace Seltaria
         
         public static void SetLogDelegate(LogDelegate d)
         {
-            SeltariaSDKNativeLibraryDesktop.RawLogDelegate rawDelegate = null;
             if (_rawLogDelegate != null) {
                 _rawLogDelegateHandle.Free();
                 _rawLogDelegate = null;
             }
             
             if (d != null) {
-                if(rawDelegate == null) {
-                    rawDelegate = new(
-                        (int logType, System.IntPtr logPtr) =>
-                        {
-                            LogType type = (LogType)logType;
-                            string log = Marshal.PtrToStringAnsi(logPtr);
-                            d(type, log);
-                        }
-                    );
-                }
+                _rawLogDelegate = new(
+                    (int logType, System.IntPtr logPtr) =>
+                    {
+                        LogType type = (LogType)logType;
+                        string log = Marshal.PtrToStringAnsi(logPtr);
+                        d(type, log);
+                    }
+                );
                 
-                _rawLogDelegate = rawDelegate;
                 _rawLogDelegateHandle = GCHandle.Alloc(_rawLogDelegate);
                 SeltariaSDKNativeLibraryDesktop._patiunity_setLogDelegate(Marshal.GetFunctionPointerForDelegate(_rawLogDelegate));
             } else {
